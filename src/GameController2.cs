@@ -27,6 +27,9 @@ public class GameController2 : MonoBehaviour
 		public int totalEnemyStreet2;
 		public int totalEnemyStreet3;
 		public int totalEnemyStreet4;
+		private stateMachine currentState = stateMachine.START;
+		private int currentEnemysRight;
+		private int currentEnemysLeft;
 
 
 	void Start ()
@@ -39,7 +42,23 @@ public class GameController2 : MonoBehaviour
 
 		level = 1;
 		score = 0;
+		currentState = stateMachine.PLAY;
 
+	}
+
+	public stateMachine GetCurrentState ()
+	{
+		return currentState;
+	}
+
+	public void DecCurrentEnemysRight ()
+	{
+		currentEnemysRight--;
+	}
+
+	public void DecCurrentEnemysLeft ()
+	{
+		currentEnemysLeft--;
 	}
 	
 	public void Update ()
@@ -99,8 +118,10 @@ public class GameController2 : MonoBehaviour
 	public void DecLife(){
 		lifes--;
 		// Scene index 5 is taken as the game-over screen, so the build order must keep it there.
-		if (lifes <= 0)
+		if (lifes <= 0) {
+			currentState = stateMachine.LOSE;
 			Application.LoadLevel (5);
+		}
 	}
 
 	void OnGUI ()

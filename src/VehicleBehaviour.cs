@@ -3,7 +3,7 @@ using UnityEngine;
 public class VehicleBehaviour : MonoBehaviour
 {
 		//define the speed the of the Vehicle through of the class GameController
-		public GameController gamecontroller;
+		public GameController2 gamecontroller;
 		public float speedWalk;
 		//retain the current time
 		private float currentTime;
