@@ -23,6 +23,7 @@ public class PassVehicle : MonoBehaviour
 					//when the car leaves the game area, the variable "repsown" of the VehicleController, is true .. so, when it is true, the 
 					//controller will create another car .. or more cars
 					vehicleController.respown=true;
+					vehicleController.DecCurrentVehicle ();
 				}
 		}
 }

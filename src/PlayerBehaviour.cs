@@ -182,6 +182,7 @@ public class PlayerBehaviour : MonoBehaviour
 		// Update is called once per frame
 		void Update ()
 		{
+				Move ();
 
 				if (animatorPlayer.GetBool ("jump")) {
 						currentTimeToAnime += Time.deltaTime;
