@@ -17,11 +17,6 @@ namespace UnityEngine
 		{
 			return new Vector2 (v.x, v.y);
 		}
-
-		public static implicit operator Vector3 (Vector2 v)
-		{
-			return new Vector3 (v.x, v.y, 0);
-		}
 	}
 
 	public struct Vector3
