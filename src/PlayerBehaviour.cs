@@ -261,6 +261,7 @@ public class PlayerBehaviour : MonoBehaviour
 										initialized = true;
 								}
 						}
+						killSound ();
 						
 							
 							

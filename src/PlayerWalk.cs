@@ -98,9 +98,8 @@ public class PlayerWalk : MonoBehaviour
 								StartCoroutine (AnimationJump ());
 								//modify the rotation, depending on the rabbit position touched
 								Vector3 up = new Vector3 (0.0f, 0.0f, 1.0f);
-								// LookAt turns the object in 3D toward the target, which can tip a
-								// flat sprite off its plane.
-								transform.LookAt (direction, up);
+								// The sprite keeps facing the camera and turns in its plane toward the target.
+								transform.rotation = Quaternion.LookRotation (up, direction - transform.position);
 				
 								//move the rabbit to the positon, since the game area touched
 								rigidbody2D.MovePosition (direction);

@@ -122,6 +122,10 @@ public class GameTests
 		Touch (100, 500);
 		Assert.InRange (Frog.y, -4.4f, 3.3f);
 		Assert.InRange (Frog.x, -5, -0.1f);
+		Vector3 turn = Find ("Frog").transform.rotation.eulerAngles;
+		Assert.Equal (0, turn.x, 3);
+		Assert.Equal (0, turn.y, 3);
+		Assert.InRange (turn.z, 1, 89);
 		for (int i = 0; i < 5; i++)
 			Touch (0, 0);
 		Assert.InRange (Frog.x, -6.17f, -5.9f);
@@ -157,6 +161,7 @@ public class GameTests
 			Engine.Frame ();
 			Assert.Equal (-4.5f, frog.position.y, 3);
 			Assert.Equal (life, controller.lifes);
+			Assert.True (frog.GetComponent<AudioSource> ().isPlaying);
 			if (life == 2) {
 				Assert.Equal (2, Drawn ("heart"));
 				Assert.Equal (2, Engine.objects.Count (o => o.name.StartsWith ("Blood")));
