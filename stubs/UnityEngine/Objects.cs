@@ -101,11 +101,6 @@ namespace UnityEngine
 			Vector3 angles = rotation.eulerAngles;
 			rotation = Quaternion.Euler (angles.x + x, angles.y + y, angles.z + z);
 		}
-
-		public void LookAt (Vector3 target, Vector3 up)
-		{
-			rotation = Quaternion.LookRotation (target - position, up);
-		}
 	}
 
 	public class Camera : Component
