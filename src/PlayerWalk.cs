@@ -56,10 +56,6 @@ public class PlayerWalk : MonoBehaviour
 				//play the audio clip
 				audio.Play ();
 		
-				//pick the current animation and shares it with AnimatorStateInfo
-				AnimatorStateInfo info = animator.GetCurrentAnimatorStateInfo (0);
-				//find the legth of the animation
-				float length = info.length;
 				//wait the time needed to the animation finish the execution process .. after it is stop!
 				yield return new WaitForSeconds (0.2f);
 				//stop the animation
@@ -69,9 +65,6 @@ public class PlayerWalk : MonoBehaviour
 		//this method verify each time the player toches or clicks on the screen
 		void FixedUpdate ()
 		{
-				//vector to store the current position of the rabbit
-				Vector3 position = transform.position;
-		
 				//verify whether there is a click or a touch on teh screen
 				if (Input.touchCount > 0) {
 						//pick the first click or touch

@@ -20,11 +20,8 @@ public class VehicleRun : MonoBehaviour
 
 	void FixedUpdate ()
 	{
-		//initialize a new vector to store the current position
-		Vector3 position;
-		position = new Vector3 ();
 		//pick the current position
-		position = transform.position;
+		Vector3 position = transform.position;
 		//update the current speed
 		speed = gameController.difficultyFactor;
 
