@@ -147,11 +147,6 @@ namespace UnityEngine
 		}
 	}
 
-	public struct AnimatorStateInfo
-	{
-		public float length;
-	}
-
 	public class Animator : Component
 	{
 		Dictionary<string, bool> bools = new Dictionary<string, bool> ();
@@ -164,12 +159,6 @@ namespace UnityEngine
 		public bool GetBool (string name)
 		{
 			return bools.TryGetValue (name, out bool value) && value;
-		}
-
-		// The stand-in has no animation clips, so the current state has no length.
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo (int layerIndex)
-		{
-			return new AnimatorStateInfo ();
 		}
 	}
 
