@@ -140,7 +140,7 @@ public class GameController2 : MonoBehaviour
 		GUI.skin.box.alignment = TextAnchor.MiddleLeft;
 		GUI.Box (new Rect(420, 10, 80, 50), "LEVEL: " + level);
 		GUI.skin.box.alignment = TextAnchor.UpperCenter;
-		if (GUI.Button (new Rect((Screen.width) - 80, 10, 50, 50), exit)) {
+		if (GUI.Button (new Rect(Screen.width - 80, 10, 50, 50), exit)) {
 			// Scene index 0 is the main menu in the build order.
 			Application.LoadLevel (0);
 		}

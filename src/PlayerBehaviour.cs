@@ -129,8 +129,8 @@ public class PlayerBehaviour : MonoBehaviour
 				
 								// The screen is split into a 3 by 3 grid; the middle cell and the
 								// corners start no move.
-								var areaTouchHeight = (Screen.height) / 3;
-								var areaTouchWidth = (Screen.width) / 3;
+								var areaTouchHeight = Screen.height / 3;
+								var areaTouchWidth = Screen.width / 3;
 								//to go up
 								if (touchPosition.y > (areaTouchHeight * 2) && touchPosition.x > areaTouchWidth
 										&& touchPosition.x < areaTouchWidth * 2) {
@@ -138,7 +138,7 @@ public class PlayerBehaviour : MonoBehaviour
 										audio.Play ();
 								}
 								//to go down
-								if (touchPosition.y < (areaTouchHeight) && touchPosition.x > areaTouchWidth
+								if (touchPosition.y < areaTouchHeight && touchPosition.x > areaTouchWidth
 										&& touchPosition.x < areaTouchWidth * 2) {
 										walkDown ();
 										audio.Play ();
